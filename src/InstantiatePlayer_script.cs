@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class InstantiatePlayer_script : MonoBehaviour 
+{
+public GameObject DosD;
+public GameObject TresD;
+	
+	/// <summary>
+	/// A static flag; other scripts switch it off and it stays off until the class reloads.
+	/// </summary>
+	public static bool PuedePausar = true;
+
+	
+	// Use this for initialization
+	void Start () 
+	{
+	    
+
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+
+        
+    }
+}

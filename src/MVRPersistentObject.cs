@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MVRPersistentObject : MonoBehaviour {
+	void Awake(){
+		DontDestroyOnLoad(transform.root.gameObject);
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Text11_script : MonoBehaviour 
+{
+	
+	public GUIText mensaje;
+	// Use this for initialization
+	void Start ()
+	{
+		
+		// The key must stay exactly as written for translation lookup.
+		mensaje.text = MVRTranslations.GetText("Uno mas...");
+		
+	}
+}

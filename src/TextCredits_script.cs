@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TextCredits_script : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	// The key must stay exactly as written for translation lookup.
+	gameObject.GetComponent<TextMesh>().text = MVRTranslations.GetText("CREDITOS");
+	}
+
+}
