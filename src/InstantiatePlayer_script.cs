@@ -14,8 +14,8 @@ public GameObject TresD;
 	// Use this for initialization
 	void Start () 
 	{
-	    
-
+		// The player chosen in DosTres_script (2D or 3D) appears where this object stands.
+		Instantiate(DosTres_script.DosDe ? DosD : TresD, transform.position, transform.rotation);
 	}
 	
 	// Update is called once per frame

@@ -30,7 +30,7 @@ public class MVRAppTracking : MonoBehaviour
 		int sysId = MVRSystemInfo.GetSystemId();
 		string usercode = PlayerPrefs.GetString("mvrEmail", "unknown");
 		string idiomId = MVRSystemInfo.GetIdiomId();
-		string url = "http://tracking.example/services/event_registration.php";
+		string url = MVRSystemInfo.GetAPIURL("event_registration");
 		url = url + "?event_id=" + (int)e;
 		url = url + "&app_id=" + MVRAppTracking.GetAppId();
 		url = url + "&system_id=" + sysId;

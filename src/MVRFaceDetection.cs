@@ -31,7 +31,7 @@ public class MVRFaceDetection{
 				// get column from original texture and prepare for the new preview texture
 				Color32 pix = data[((int)yP * camW) + (int)xP];
 				// pack color into a native ARGB int
-				colorsNative[row * prevW + col] = -16777216 | (((int)pix.r & 0x0ff) << 16) | ((((int)pix.r ) & 0x0ff) << 8) | ((int)pix.b);
+				colorsNative[row * prevW + col] = -16777216 | (((int)pix.r & 0x0ff) << 16) | ((((int)pix.g ) & 0x0ff) << 8) | ((int)pix.b);
 				// move to next device pixel column
 				xP+=multW;
 			}

@@ -20,7 +20,7 @@ public class Pause_script : MonoBehaviour {
 	/// <summary>
 	/// Resets the pause state and the pending hold when the component comes back.
 	/// </summary>
-	void OnEnabled ()
+	void OnEnable ()
 	{
 		HaPausado = false;
 		leftPressed = false;

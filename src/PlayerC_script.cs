@@ -23,10 +23,9 @@ public class PlayerC_script : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// Both delegates go on leftButton, so one press runs OnRightPressed and then
-		// OnRightReleased.
-		MVRInput.leftButton.AddPressedDelegate (OnRightPressed);
-		MVRInput.leftButton.AddPressedDelegate (OnRightReleased);
+		// The right button walks: pressing starts walking, releasing stops it.
+		MVRInput.rightButton.AddPressedDelegate (OnRightPressed);
+		MVRInput.rightButton.AddReleasedDelegate (OnRightReleased);
 
 		// Looping keeps footsteps going for as long as walking lasts.
 		audio.loop = true;
@@ -94,14 +93,14 @@ public class PlayerC_script : MonoBehaviour
 	Horizontal = Input.GetAxis ("Horizontal");
 	Vertical = Input.GetAxis ("Vertical");
 
-	// With no autowalk, a stick near centre (within 0.1) restarts the footstep sound every frame.
+	// With no autowalk, a stick near centre (within 0.1) stops the footstep sound.
 	// The branches needing a value both above 0.1 and below -0.1 can never run.
 	if (autowalk == 0) 
 	{
 
 	if (Horizontal <= 0.1f && Horizontal >= -0.1) {
 				if (Vertical <= 0.1f && Vertical >= -0.1) {
-						audio.Play ();
+						audio.Stop ();
 				}
 		
 				if (Vertical >= 0.1f && Vertical <= -0.1) {

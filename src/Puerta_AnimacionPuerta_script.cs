@@ -59,7 +59,7 @@ public class Puerta_AnimacionPuerta_script : MonoBehaviour {
 				PuedeAbrir = true;
 			
 				AudioSource.PlayClipAtPoint(Cerrar, transform.position);
-				AbiertoDetras = false;
+				AbiertoDelante = false;
 				
 				
 			}

@@ -5,7 +5,7 @@ using UnityEngine.SocialPlatforms.GameCenter;
 public class SalirApp_script : MonoBehaviour {
 	
 	/// <summary>
-	/// Other scripts clear this flag to block Escape from leaving to scene 0.
+	/// Not read here: Escape obeys InstantiatePlayer_script.PuedePausar, which other scripts clear.
 	/// </summary>
 	public static bool PuedePausar = true;
 	// Use this for initialization
@@ -16,7 +16,7 @@ public class SalirApp_script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// GetKey is true every frame the key is held, not only on the first frame it is pressed.
-		if (Input.GetKey (KeyCode.Escape) && PuedePausar == true) {
+		if (Input.GetKey (KeyCode.Escape) && InstantiatePlayer_script.PuedePausar == true) {
 			Application.LoadLevel(0);
 		}
 	}

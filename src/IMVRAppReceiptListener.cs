@@ -1,0 +1,4 @@
+public interface IMVRAppReceiptListener
+{
+	void OnAppReceiptChecked(bool valid);
+}

@@ -1,0 +1,5 @@
+public interface IMVRHTTPTaskListener
+{
+	void OnHTTPTaskResponse(string response);
+	void OnHTTPTaskFailed(string error);
+}

@@ -1,0 +1,4 @@
+public interface IMVRPremiumListener
+{
+	void OnPremiumResponse(bool premium);
+}

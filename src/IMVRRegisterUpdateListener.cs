@@ -1,0 +1,5 @@
+public interface IMVRRegisterUpdateListener
+{
+	void OnRegisterStateUpdated();
+	void OnRegisterStateFailed();
+}

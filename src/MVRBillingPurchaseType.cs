@@ -1,0 +1,4 @@
+public enum MVRBillingPurchaseType
+{
+	CONSUMABLE, NONCONSUMABLE, SUBSCRIPTION, UNKNOWN
+}

@@ -1,0 +1,4 @@
+public enum MVRBillingState
+{
+	OK, WARNING, ERROR, UNKNOWN
+}
