@@ -67,6 +67,7 @@ static class Program
 					e.gameObject.AddComponent<GUIText>();
 					e.gameObject.AddComponent<TextError_script>().mensaje = e.guiText;
 				});
+				c.registerError.gameObject.SetActive(false);
 			});
 			BuildMenu<MVRRegisterMenu>("MVRRegisterMenu", r.transform);
 		});
