@@ -118,7 +118,17 @@ namespace UnityEngine
 		}
 
 		// A component class by its name, across the loaded assemblies (for AddComponent(string)).
+		static readonly Dictionary<string, Type> componentTypes = new Dictionary<string, Type>();
+
 		internal static Type FindComponentType(string className)
+		{
+			Type found;
+			if (!componentTypes.TryGetValue(className, out found))
+				componentTypes[className] = found = SearchComponentType(className);
+			return found;
+		}
+
+		static Type SearchComponentType(string className)
 		{
 			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 			{
