@@ -8,7 +8,7 @@ using Xunit;
 public abstract class PersistentKitTest : EngineTest
 {
 	protected static string Premium;
-	protected static GameObject menu, free, registerMenu, registerError;
+	protected static GameObject menu, free, registerMenu, registerError, reminder;
 	protected static MVRUserMessage message;
 
 	// devel puts MVRBillingDevel where the program puts MVRBillingProd.
@@ -32,9 +32,10 @@ public abstract class PersistentKitTest : EngineTest
 				c.registerError = Build<MVRUserTouchMessage>("MVRRegisterError", null, c.transform);
 				registerError = c.registerError.gameObject;
 				registerError.SetActive(false);
+				c.registerReminder = KitMenu<MVRRegisterReminder>(c.transform);
+				reminder = c.registerReminder.gameObject;
 			}, r.transform);
-			registerMenu = Build<MVRRegisterMenu>("MVRRegisterMenu", null, r.transform).gameObject;
-			registerMenu.SetActive(false);
+			registerMenu = KitMenu<MVRRegisterMenu>(r.transform).gameObject;
 		});
 		Build<MVRPremiumController>("MVRPremiumController");
 		message = Build<MVRUserMessage>("MVRUserMessage", m => m.gameObject.AddComponent<GUIText>());
@@ -42,6 +43,18 @@ public abstract class PersistentKitTest : EngineTest
 		free = new GameObject("OpcionesVersionFree");
 		free.transform.parent = menu.transform;
 		return billing;
+	}
+
+	// A kit menu with its two buttons and its title, hidden until the kit enters it.
+	static T KitMenu<T>(Transform parent) where T : MVRMenu
+	{
+		T menu = Build<T>(typeof(T).Name, m => {
+			m.leftButton = Build<MVRButton>("Left", null, m.transform);
+			m.rightButton = Build<MVRButton>("Right", null, m.transform);
+			Build<GUIText>("Title", null, m.transform);
+		}, parent);
+		menu.gameObject.SetActive(false);
+		return menu;
 	}
 
 	// The menu's buy button.

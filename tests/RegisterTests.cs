@@ -63,6 +63,13 @@ public class RegisterTests : PersistentKitTest
 			Assert.True(EngineHost.RunUntil(() => registerMenu.activeSelf, 10));
 			Assert.True(menu.activeSelf);
 			Assert.False(message.guiText.enabled);
+			EngineHost.Frame();
+			Press(KeyCode.Joystick1Button1);
+			EngineHost.TypeOnKeyboard("eva@example.com");
+			EngineHost.Frame();
+			Assert.False(registerMenu.activeSelf);
+			Assert.Equal("eva@example.com", PlayerPrefs.GetString("mvrEmail"));
+			Assert.True(EngineHost.RunUntil(() => Logged("Register response: INACTIVE"), 10));
 		}
 	}
 
@@ -94,6 +101,28 @@ public class RegisterTests : PersistentKitTest
 		EngineHost.Frame();
 		MVRRegister.Register("ana@example.com");
 		Assert.True(EngineHost.RunUntil(() => registerError.activeSelf, 10));
+	}
+
+	[Fact]
+	public void TheErrorWaitsForAClickAndTheReminderLeadsToTheRegisterMenu()
+	{
+		Kit("");
+		EngineHost.Frame();
+		bool touched = false, cancelled = false;
+		MVRRegister.ShowRequestError(() => touched = true);
+		Press(KeyCode.Joystick1Button1);
+		Assert.True(touched);
+		Assert.False(registerError.activeSelf);
+		MVRRegister.Remind(() => cancelled = true);
+		EngineHost.Frame();
+		Press(KeyCode.Joystick1Button0);
+		Assert.True(cancelled);
+		Assert.False(reminder.activeSelf);
+		MVRRegister.Remind(null);
+		EngineHost.Frame();
+		Press(KeyCode.Joystick1Button1);
+		Assert.False(reminder.activeSelf);
+		Assert.True(registerMenu.activeSelf);
 	}
 
 	[Fact]
