@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using Stubs;
 using UnityEngine;
+using static UnityEngine.EngineHost;
 
 static class Program
 {
@@ -11,73 +12,61 @@ static class Program
 	static GameObject menu;
 	static Dictionary<string, GameObject> buttons = new Dictionary<string, GameObject>();
 
-	// Builds an object inactive, adds the component, lets the caller set its fields, then activates it.
-	static T Build<T>(string name, Transform parent, Action<T> set = null) where T : Component
-	{
-		GameObject go = new GameObject(name);
-		go.SetActive(false);
-		if (parent != null) go.transform.parent = parent;
-		T c = go.AddComponent<T>();
-		if (set != null) set(c);
-		go.SetActive(true);
-		return c;
-	}
-
 	// An object with a GUIText child of the given name (menus' "Title", buttons' "Text").
 	static void TextChild(Transform parent, string name)
 	{
-		Build<GUIText>(name, parent);
+		Build<GUIText>(name, null, parent);
 	}
 
 	// A kit menu with its two buttons and its title, inactive until the kit enters it.
 	static T BuildMenu<T>(string name, Transform parent) where T : MVRMenu
 	{
-		T menu = Build<T>(name, parent, m => {
-			m.leftButton = Build<MVRButton>("Left", m.transform);
-			m.rightButton = Build<MVRButton>("Right", m.transform);
+		T menu = Build<T>(name, m => {
+			m.leftButton = Build<MVRButton>("Left", null, m.transform);
+			m.rightButton = Build<MVRButton>("Right", null, m.transform);
 			TextChild(m.leftButton.transform, "Text");
 			TextChild(m.rightButton.transform, "Text");
 			TextChild(m.transform, "Title");
-		});
+		}, parent);
 		menu.gameObject.SetActive(false);
 		return menu;
 	}
 
 	static void BuildKit(string apiURL)
 	{
-		Build<MVRSystemInfo>("MVRSystemInfo", null, s => s.apiURL = apiURL);
-		Build<MVRAppTracking>("MVRAppTracking", null, t => t.appId = "example");
-		Build<MVRInput>("MVRInput", null, i => {
-			i._leftButton = Build<MVRButton>("LeftButton", i.transform);
-			i._rightButton = Build<MVRButton>("RightButton", i.transform);
+		Build<MVRSystemInfo>("MVRSystemInfo", s => s.apiURL = apiURL);
+		Build<MVRAppTracking>("MVRAppTracking", t => t.appId = "example");
+		Build<MVRInput>("MVRInput", i => {
+			i._leftButton = Build<MVRButton>("LeftButton", null, i.transform);
+			i._rightButton = Build<MVRButton>("RightButton", null, i.transform);
 		});
 		string premium = new GameObject("BillingItem").AddComponent<BillingItem_script>().id;
-		Build<MVRBilling>("MVRBilling", null, b => {
+		Build<MVRBilling>("MVRBilling", b => {
 			b.premiumItem = premium;
 			b.consumableItems = new string[0];
 			b.nonConsumableItems = new string[] { premium };
 			b.subscriptions = new string[0];
 			b.gameObject.AddComponent<MVRBillingProd>();
 		});
-		Build<MVRAppReceipt>("MVRAppReceipt", null);
-		Build<MVRRegister>("MVRRegister", null, r => {
-			Build<MVRRegisterController>("MVRRegisterController", r.transform, c => {
+		Build<MVRAppReceipt>("MVRAppReceipt");
+		Build<MVRRegister>("MVRRegister", r => {
+			Build<MVRRegisterController>("MVRRegisterController", c => {
 				c.registerReminder = BuildMenu<MVRRegisterReminder>("MVRRegisterReminder", c.transform);
-				c.registerError = Build<MVRUserTouchMessage>("MVRRegisterError", c.transform, e => {
+				c.registerError = Build<MVRUserTouchMessage>("MVRRegisterError", e => {
 					e.gameObject.AddComponent<GUIText>();
 					e.gameObject.AddComponent<TextError_script>().mensaje = e.guiText;
-				});
+				}, c.transform);
 				c.registerError.gameObject.SetActive(false);
-			});
+			}, r.transform);
 			BuildMenu<MVRRegisterMenu>("MVRRegisterMenu", r.transform);
 		});
-		Build<MVRPremiumController>("MVRPremiumController", null);
+		Build<MVRPremiumController>("MVRPremiumController");
 	}
 
 	// The main menu ("PlayOptions"): its buttons, the objects they hide and show, and the message.
 	static void BuildMainMenu()
 	{
-		message = Build<MVRUserMessage>("MVRUserMessage", null, m => m.gameObject.AddComponent<GUIText>());
+		message = Build<MVRUserMessage>("MVRUserMessage", m => m.gameObject.AddComponent<GUIText>());
 		menu = new GameObject("Menu");
 		GameObject free = new GameObject("OpcionesVersionFree");
 		free.transform.parent = menu.transform;
@@ -104,7 +93,7 @@ static class Program
 	// A menu button: a TextMesh label and the scripts that add adds, clicked by its name.
 	static void Button(string name, GameObject parent, Action<GameObject> add)
 	{
-		buttons[name] = Build<TextMesh>(name, parent.transform, t => add(t.gameObject)).gameObject;
+		buttons[name] = Build<TextMesh>(name, t => add(t.gameObject), parent.transform).gameObject;
 	}
 
 	static string shown = "";
@@ -137,7 +126,7 @@ static class Program
 				if (Application.loadedLevelName == "PlayOptions") BuildMainMenu();
 			};
 			BuildKit(server.baseUrl);
-			Build<GUI_Splash_script>("GUI_Splash", null);
+			Build<GUI_Splash_script>("GUI_Splash");
 			EngineHost.RunUntil(() => Application.loadedLevelName == "PlayOptions");
 			string line;
 			while ((line = Console.ReadLine()) != null)

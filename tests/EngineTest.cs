@@ -12,16 +12,9 @@ public abstract class EngineTest
 		EngineHost.Reset();
 	}
 
-	// As a scene loads: the object is built inactive, its fields set, then activated.
 	protected static T Build<T>(string name, Action<T> set = null, Transform parent = null) where T : Component
 	{
-		GameObject go = new GameObject(name);
-		go.SetActive(false);
-		if (parent != null) go.transform.parent = parent;
-		T c = go.AddComponent<T>();
-		if (set != null) set(c);
-		go.SetActive(true);
-		return c;
+		return EngineHost.Build(name, set, parent);
 	}
 
 	// A press and release of a key over two frames.

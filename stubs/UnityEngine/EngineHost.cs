@@ -14,6 +14,20 @@ namespace UnityEngine
 		// What Application.systemLanguage reports.
 		public static SystemLanguage language = SystemLanguage.Spanish;
 
+		// As a scene loads: the object is built inactive, the host sets its fields (the inspector's part), then it is activated.
+		public static T Build<T>(string name, Action<T> set = null, Transform parent = null) where T : Component
+		{
+			GameObject go = new GameObject(name);
+			go.SetActive(false);
+			if (parent != null)
+				go.transform.parent = parent;
+			T c = go.AddComponent<T>();
+			if (set != null)
+				set(c);
+			go.SetActive(true);
+			return c;
+		}
+
 		// One frame: clocks, input edges, clicks, Start, Update, invokes, coroutines, triggers, OnGUI,
 		// then destroys and a level load.
 		public static void Frame(float dt = 1f / 60f)
