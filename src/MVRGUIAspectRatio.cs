@@ -34,7 +34,7 @@ public class MVRGUIAspectRatio : MonoBehaviour {
 				int h = (int)((float)Screen.height*transform.localScale.y);
 				int w  = (int)(h*relation);
 				// set the new scale
-				sc.x = sc.y*relation/sP;
+				sc.x = sc.y*relation*sP;
 				transform.localScale = sc;	
 				
 			}		

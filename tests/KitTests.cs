@@ -67,6 +67,19 @@ public class KitTests : EngineTest
 	}
 
 	[Fact]
+	public void WidthModeSizesATallTextureToItsShapeOnTheScreen()
+	{
+		MVRGUIAspectRatio aspect = Build<MVRGUIAspectRatio>("Logo", a => {
+			a.autoSize = MVRGUIAspectRatio.Dimension.Width;
+			a.gameObject.AddComponent<GUITexture>().texture = new Texture2D(100, 500);
+			a.transform.localScale = new Vector3(1, 0.5f, 1);
+		});
+		EngineHost.Frame();
+		Assert.Equal(0.05625f, aspect.transform.localScale.x, 5);
+		Assert.Equal(0.5f, aspect.transform.localScale.y);
+	}
+
+	[Fact]
 	public void CameraWithoutKeyOnlyLogsAndWithKeyShowsTheTrackerError()
 	{
 		Screen.sleepTimeout = 0;

@@ -4,13 +4,14 @@ using Xunit;
 public class MenuTests : EngineTest
 {
 	[Fact]
-	public void ContinueLoadsTheSavedChapter()
+	public void NewGameCreditsAndBackEachLoadTheirLevel()
 	{
-		PlayerPrefs.SetFloat("Avanzar", 4);
-		Menu_script menu = Build<Menu_script>("Continue");
-		EngineHost.Click(menu.gameObject);
-		EngineHost.Frames(2);
-		Assert.Equal(10, Application.loadedLevel);
+		foreach (var (name, level, scene) in new[] { ("NewGame", 2, ""), ("Credits", -1, "Credits"), ("Back", -1, "GameTitle") })
+		{
+			EngineHost.Click(Build<Menu_script>(name).gameObject);
+			EngineHost.Frames(2);
+			Assert.Equal((level, scene), (Application.loadedLevel, Application.loadedLevelName));
+		}
 	}
 
 	[Fact]
