@@ -4,8 +4,7 @@ public class CerrarTrampilla_script : MonoBehaviour {
 
 	public GameObject Trampilla;
 	/// <summary>
-	/// Static and reset in Start; once set, the animation is queued every frame while the flag
-	/// stays true.
+	/// Static and reset in Start; once set, the animation is queued once and the flag cleared.
 	/// </summary>
 	static public bool Trampa;
 	// Use this for initialization
@@ -19,6 +18,7 @@ public class CerrarTrampilla_script : MonoBehaviour {
 		if(Trampa)
 		{
 			Trampilla.animation.PlayQueued("Trampilla_AranaDentro");
+			Trampa = false;
 		}
 	}
 	void OnTriggerEnter(Collider other)

@@ -32,14 +32,16 @@ public class InteraccionBaul_script : MonoBehaviour {
 	}
 	
 	void Update () {
-		// Once set, this block runs every frame. Each frame schedules new Fades and Final calls,
-		// so several fades are spawned.
+		// Once set, this block runs every frame; Fades and Final are scheduled only once.
 		if (Terminar == true)
 		{
 			// Delays are counted in frames of the current frame time. At 60 fps, 30*0.0167 is
 			// about 0.5 s and 200*0.0167 is about 3.3 s.
-			Invoke("Fades" ,30*Time.deltaTime);
-			Invoke("Final" ,200*Time.deltaTime);
+			if (!IsInvoking("Final"))
+			{
+				Invoke("Fades" ,30*Time.deltaTime);
+				Invoke("Final" ,200*Time.deltaTime);
+			}
 
 			Valerie.animation.Play("Valerie_Levitar");
 			// The objects are set 5% of the way from Objetoss toward the rising Valeriee every

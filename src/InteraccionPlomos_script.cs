@@ -76,16 +76,18 @@ public class InteraccionPlomos_script : MonoBehaviour {
 			Palanca.animation.Play ("Palanca");
 			Sonido.audio.Play();
 			Sonido1.audio.Play();
-			audio.Play();
+			// Played at this point, so deactivating this object below does not cut the sound.
+			AudioSource.PlayClipAtPoint(audio.clip, transform.position);
 			Chispa.SetActive(false);
 			IconoCable.SetActive (false);
 			CableNuevo.SetActive (true);
-			// This object is deactivated before its own audio.Play call has run much; the sound
-			// follows the object's active state.
 			gameObject.SetActive (false);
-			// The press path swaps only three of the six materials.
+			// Like the flag path, this swaps all six materials.
 			Estructura.renderer.material = EstructuraUnlit;
+			Cubos.renderer.material = CubosUnlit;
+			Cajas.renderer.material = CajasUnlit;
 			Mesa.renderer.material = MesaUnlit;
+			Ventanas.renderer.material = VentanasUnlit;
 			Maderas.renderer.material = MaderasUnlit;
 		}
 		

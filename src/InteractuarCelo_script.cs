@@ -32,11 +32,10 @@ public class InteractuarCelo_script : MonoBehaviour {
 		{
 			renderer.material = MatNormal;
 		}
-		// The flag path plays this object's own AudioSource; the press path spawns a separate
-		// sound instead.
+		// Like the press path, the flag path spawns a separate sound, which outlives this object.
 		if(RaycastInteraccion_script.ConsiguesCelo == true && InteractuarPoder_script.PuedeInteractuar == true)
 		{
-			audio.Play();
+			Instantiate(audios,transform.position, Quaternion.identity);
 			IconoCelo.SetActive (false);
 			IconoExpediente.SetActive (true);
 			// The file can only be raycast once this collider is on.

@@ -34,9 +34,9 @@ public class MVRAppTracking : MonoBehaviour
 		url = url + "?event_id=" + (int)e;
 		url = url + "&app_id=" + MVRAppTracking.GetAppId();
 		url = url + "&system_id=" + sysId;
-		url = url + "&usercode=" + usercode;
+		url = url + "&usercode=" + WWW.EscapeURL(usercode);
 		url = url + "&idiom_id=" + idiomId;
-		url = url + "&info=" + info;
+		url = url + "&info=" + WWW.EscapeURL(info);
 		Debug.Log(url);
 		_instance.StartCoroutine(MVRHTTPTask.Request(url, null));
 	}

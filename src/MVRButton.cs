@@ -85,17 +85,17 @@ public class MVRButton : MonoBehaviour
 
 		public void AddPressedDelegate(MVRButton.onPressedDelegate d)
 		{
-			onPressed += d.Invoke;
+			onPressed += d;
 		}
 		
 		public void AddReleasedDelegate(MVRButton.onReleasedDelegate d)
 		{
-			onReleased += d.Invoke;
+			onReleased += d;
 		}
 
 		public void AddClickDelegate(MVRButton.onClickDelegate d)
 		{
-			onClick += d.Invoke;
+			onClick += d;
 		}
 
 		public void SetSide(MVRButton.Side _side)
@@ -175,9 +175,9 @@ public class MVRButton : MonoBehaviour
 					for (int i = 0; i < Input.touchCount; i++)
 					{
 						Touch touch = Input.GetTouch(i);
-						if (touch.fingerId == pressed && touch.phase == TouchPhase.Ended)
+						if (touch.fingerId == pressed && (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled))
 						{
-							if (Test(touch.position))
+							if (touch.phase == TouchPhase.Ended && Test(touch.position))
 								Click();
 							pressed = -1;
 							isPressed = false;

@@ -26,10 +26,10 @@ public class MVRCamera : MonoBehaviour {
 		/* set an empty vector 3 */
 		orientation = new Vector3();
 		
+		MVRinstance = new AndroidJavaObject ("com.landerex.mvr.MVR");
+		MVRinstance.Call("init", appLicenseKey);
+		MVRinstance.Call("enableMagAccelYaw", useMageticFieldSensor);
 		if(enableTrackingAtStart){
-			MVRinstance = new AndroidJavaObject ("com.landerex.mvr.MVR");
-			MVRinstance.Call("init", appLicenseKey);
-			MVRinstance.Call("enableMagAccelYaw", useMageticFieldSensor);
 			InvokeRepeating("UpdateSensors", 0.5f, 1.0f/30.0f);
 		}
 		// create text object
@@ -101,6 +101,9 @@ public class MVRCamera : MonoBehaviour {
 	}
 	// Pause or resume native tracking with the application
 	void OnApplicationPause(bool pauseStatus) {
+		// without a license key no native tracker was created
+		if (MVRinstance == null)
+			return;
 		// If the application is paused
 		if (pauseStatus){
 			MVRinstance.Call("pause");

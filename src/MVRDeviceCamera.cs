@@ -80,6 +80,10 @@ public class MVRDeviceCamera : MonoBehaviour {
 			camTexture.Stop();
 		}
 	}
+	// release device camera
+	void OnDestroy(){
+		Disable();
+	}
 	// show device camera
 	public void Show(){
 		guiTexture.enabled = true;

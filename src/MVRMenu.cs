@@ -67,7 +67,7 @@ public class MVRMenu : MonoBehaviour {
 		}
 		// configure title
 		GUIText titleGUI = transform.Find ("Title").gameObject.GetComponent<GUIText>();
-		if (title!=null){
+		if (!string.IsNullOrEmpty(title)){
 			titleGUI.text = MVRTranslations.GetText(title);
 			titleGUI.font = titleFont;
 			titleGUI.color = titleColor;

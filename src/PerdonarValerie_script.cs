@@ -20,11 +20,12 @@ public class PerdonarValerie_script : MonoBehaviour {
 			OnLeftPressed();
 		}
 		
-		// While the flag is set, the scene loads from Update even without a press.
+		// While looked at, the icon shows; the scene loads once a press latches PerdonarValerie.
 		if (RaycastInteraccion_script.BrillaValerie == true) 
 		{
 			Icono.SetActive(true);
-			Application.LoadLevel (21);
+			if (RaycastInteraccion_script.PerdonarValerie == true)
+				Application.LoadLevel (21);
 		}
 		
 		

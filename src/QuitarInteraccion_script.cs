@@ -7,6 +7,9 @@ public class QuitarInteraccion_script : MonoBehaviour {
 		Quita = false;
 		MVRInput.leftButton.AddPressedDelegate(OnLeftPressed);
 	}
+	void OnDestroy () {
+		MVRInput.leftButton.RemovePressedDelegate(OnLeftPressed);
+	}
 	void Update () {
 		if(Input.GetButtonDown("Fire1"))
 		{

@@ -185,14 +185,16 @@ public class RaycastInteraccion_script : MonoBehaviour {
 		Ray ray = new Ray(raycastObject.position, transform.forward * 100);
 		Debug.DrawRay(raycastObject.position, transform.forward * 100, Color.red);
 		// Every block repeats the same raycast, so all of them see the same first hit. At most one
-		// Brilla flag matching a distinct name is true per frame. When nothing is hit, the flags
-		// keep their values from the previous frame.
+		// Brilla flag matching a distinct name is true per frame. When nothing is hit, Brilla is
+		// cleared and the other flags keep their values from the previous frame.
 		if (Physics.Raycast(ray, out hit, 100)) {
 			if (hit.collider.gameObject.name == "Casa_Interaccion_Llave_Sotano") {
 				Brilla = true;
 			} else {
 				Brilla = false;
 			}
+		} else {
+			Brilla = false;
 		}
 		if (Physics.Raycast(ray, out hit, 100)) {
 			if (hit.collider.gameObject.name == "_Valerie") {

@@ -51,8 +51,7 @@ public class ResetAll_script : MonoBehaviour {
 		RaycastInteraccion_script.MirarCuadro = false;
 		RaycastInteraccion_script.Desbloquea = false;
 		RaycastInteraccion_script.DesbloqueaSalaProfes = false;
-		// DejarBaul is not cleared in this list, so the chest state survives a reset.
-		RaycastInteraccion_script.MirarCuadro = false;
+		RaycastInteraccion_script.DejarBaul = false;
 		RaycastInteraccion_script.ConsiguesCelo = false;
 		RaycastInteraccion_script.MirarExpediente = false;
 		RaycastInteraccion_script.GirarSierra = false;

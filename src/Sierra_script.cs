@@ -37,9 +37,11 @@ public class Sierra_script : MonoBehaviour {
 				renderer.material = MatNormal;
 			}
 		}
-		// GirarSierra stays latched, so while PuedeInteractuar is true this block repeats every
-		// frame: the animation restarts and another BajaPinchos is queued.
-		if (RaycastInteraccion_script.GirarSierra == true && InteractuarPoder_script.PuedeInteractuar == true) {
+		// GirarSierra stays latched, so Cambiado keeps this block from running more than once.
+		if (RaycastInteraccion_script.GirarSierra == true && InteractuarPoder_script.PuedeInteractuar == true && Cambiado == false) {
+			Cambiado = true;
+			Pie.renderer.material = MatOscuro;
+			gameObject.renderer.material = MatOscuro;
 			animation.Play ("Palanca");
 			// The delay is 50 times the current frame time, for example about 0.83 s at 60 fps.
 			Invoke ("BajaPinchos", 50 * Time.deltaTime);

@@ -40,9 +40,9 @@ public class TrampillaArana_script : MonoBehaviour {
 			renderer.material = MatNormal;
 		}
 
-		// AbrirTrampilla stays latched, so while PuedeInteractuar is true this block replays every
-		// frame. PlayQueued then keeps queueing the trapdoor animation.
-		if (RaycastInteraccion_script.AbrirTrampilla == true && InteractuarPoder_script.PuedeInteractuar == true) {
+		// AbrirTrampilla stays latched, so the collider check keeps this block from running more
+		// than once.
+		if (RaycastInteraccion_script.AbrirTrampilla == true && InteractuarPoder_script.PuedeInteractuar == true && gameObject.collider.enabled == true) {
 			animation.Play ("Palanca");
 			Trampa.animation.PlayQueued("Trampilla_Abrir");
 			IconoSierra.SetActive(false);

@@ -18,7 +18,7 @@ public class ValerieColegio_script : MonoBehaviour {
 	void Update () {
 		if (Moverse == true)
 		{
-			transform.rotation = new Quaternion(0.0f,90.0f,0.0f,0.0f);
+			transform.rotation = Quaternion.Euler(0.0f,90.0f,0.0f);
 			// Moves 2 units per second to the left.
 			transform.Translate(Vector3.left * 2 * Time.deltaTime);
 		}

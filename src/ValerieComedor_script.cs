@@ -26,9 +26,9 @@ public class ValerieComedor_script : MonoBehaviour {
 			ValerieMirada.transform.rotation = Quaternion.Lerp (ValerieMirada.rotation, camera.rotation, Time.time * 0.1f);
 		}
 
-		// Runs every frame once started, so PlayQueued and both Invokes repeat; the fade is
-		// scheduled 30 frame-times before the scene change.
-		if (ValerieComedorEmpezar == true)
+		// Runs on the first frame after the start and not again while the scene change is pending;
+		// the fade is scheduled 30 frame-times before the scene change.
+		if (ValerieComedorEmpezar == true && !IsInvoking ("CambiarEscena"))
 		{
 			Valerie.animation.PlayQueued ("Valerie_Levitar");
 			Invoke ("CambiarEscena", 200 * Time.deltaTime);

@@ -61,6 +61,9 @@ public class KitTests : EngineTest
 		Headset();
 		MVRInput.leftButton.AddClickDelegate(() => clicks += "L");
 		MVRInput.rightButton.AddClickDelegate(() => clicks += "R");
+		MVRButton.onPressedDelegate removed = () => clicks += "P";
+		MVRInput.leftButton.AddPressedDelegate(removed);
+		MVRInput.leftButton.RemovePressedDelegate(removed);
 		Press(KeyCode.Joystick1Button7);
 		Press(KeyCode.Joystick1Button4);
 		Assert.Equal("RL", clicks);
@@ -93,6 +96,12 @@ public class KitTests : EngineTest
 		GUIText info = ((GameObject)Field(cam, "infoText")).guiText;
 		Assert.True(info.enabled);
 		Assert.Equal("E1: No Internet connection", info.text);
+		cam = Build<MVRCamera>("Camera", c => { c.appLicenseKey = "KEY"; c.enableTrackingAtStart = false; });
+		EngineHost.Frames(40);
+		info = ((GameObject)Field(cam, "infoText")).guiText;
+		Assert.False(info.enabled);
+		cam.Enable();
+		Assert.True(info.enabled);
 	}
 
 	[Fact]

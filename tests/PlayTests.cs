@@ -170,8 +170,8 @@ public class PlayTests : EngineTest
 			p.CableNuevo = cable;
 			p.Sonido = p.Sonido1 = sound;
 			p.Estructura = walls;
-			p.Mesa = p.Maderas = table;
-			p.EstructuraUnlit = p.MesaUnlit = p.MaderasUnlit = unlit;
+			p.Cubos = p.Cajas = p.Mesa = p.Ventanas = p.Maderas = table;
+			p.EstructuraUnlit = p.CubosUnlit = p.CajasUnlit = p.MesaUnlit = p.VentanasUnlit = p.MaderasUnlit = unlit;
 		});
 		Eyes();
 		EngineHost.Frame();
@@ -180,6 +180,53 @@ public class PlayTests : EngineTest
 		Assert.False(spark.activeSelf);
 		Assert.True(cable.activeSelf);
 		Assert.Same(unlit, walls.renderer.sharedMaterial);
+	}
+
+	[Fact]
+	public void TheLeversLatchedFlagsPullEachLeverOnce()
+	{
+		Headset();
+		RaycastInteraccion_script.GirarSierra = RaycastInteraccion_script.AbrirTrampilla = InteractuarPoder_script.PuedeInteractuar = true;
+		GameObject spikes = Go("Pinchos"), trapdoor = Go("Trampa"), foot = Go("Pie");
+		spikes.AddComponent<Animation>();
+		trapdoor.AddComponent<Animation>();
+		foot.AddComponent<Renderer>();
+		Sierra_script saw = Build<Sierra_script>("Sierra", s => {
+			Item(s);
+			s.gameObject.AddComponent<Animation>();
+			s.IconoSierra = Go("Icono");
+			s.Pinchos = spikes;
+			s.PararPinchos = Solid(Go("Parar"), Vector3.zero);
+			s.Pie = foot;
+		});
+		Build<TrampillaArana_script>("Trampilla", t => {
+			Item(t);
+			t.gameObject.AddComponent<Animation>();
+			t.IconoSierra = Go("Icono");
+			t.Trampa = trapdoor;
+			t.Cerrar = Go("Cerrar", false);
+			t.Jugador = Go("Jugador");
+		});
+		EngineHost.Frames(60);
+		InteractuarPoder_script.PuedeInteractuar = false;
+		Assert.Equal("Pincho_MeteSAbajo", spikes.animation.clip);
+		Assert.False(saw.IsInvoking("BajaPinchos"));
+		Assert.Equal(new[] { "Trampilla_Abrir" }, trapdoor.animation.queue);
+	}
+
+	[Fact]
+	public void LookingAtValerieShowsTheIconAndOnlyAPressForgivesHer()
+	{
+		Headset();
+		GameObject icon = Go("Icono", false);
+		Build<PerdonarValerie_script>("Perdonar", p => p.Icono = icon);
+		Solid(Go("_Valerie"), Ahead);
+		Eyes();
+		EngineHost.Frames(3);
+		Assert.True(icon.activeSelf);
+		Assert.Equal(-1, Application.loadedLevel);
+		Press(KeyCode.Joystick1Button0);
+		Assert.Equal(21, Application.loadedLevel);
 	}
 
 	[Fact]

@@ -178,13 +178,14 @@ public class PuzzleTests : SceneTest
 			CogerTrozoFoto_script.UnaVezText2 = false;
 			AnimJack_script.Cerca = 2;
 			RaycastInteraccion_script.MoverTumba3 = true;
+			RaycastInteraccion_script.DejarBaul = true;
 			InteractuarPoder_script.PuedeInteractuar = true;
 			EngineHost.Frame();
 			Assert.False(Tumba6_script.Interactuar6);
 			Assert.Equal(0f, CogerTrozoFoto_script.CogerTrozo);
 			Assert.True(CogerTrozoFoto_script.UnaVezText2);
 			Assert.Equal(0.5f, AnimJack_script.Cerca);
-			Assert.False(RaycastInteraccion_script.MoverTumba3);
+			Assert.False(RaycastInteraccion_script.MoverTumba3 || RaycastInteraccion_script.DejarBaul);
 			Assert.False(InteractuarPoder_script.PuedeInteractuar);
 		}
 	}

@@ -45,6 +45,39 @@ public class ZoneTests : SceneTest
 		Assert.Equal(14, Application.loadedLevel);
 	}
 
+	// Counts the objects that wake with it, copies included.
+	class Woken : MonoBehaviour
+	{
+		public static int count;
+		void Awake() { count++; }
+	}
+
+	[Fact]
+	public void ValerieAndTheTrapdoorActOnceOnEntryAndTheDiningRoomLoads16()
+	{
+		GameObject fade = new GameObject("Fade"), saving = new GameObject("Saving"), d = new GameObject("d");
+		fade.AddComponent<Woken>();
+		Woken.count = 0;
+		saving.SetActive(false);
+		GameObject valerie = Obj("Valerie", Vector3.zero, "Animation"), trapdoor = Obj("Trampilla", Vector3.zero, "Animation");
+		GameObject school = Obj("Colegio", Vector3.zero, "Collider", "AudioSource");
+		Script(school, "ValerieColegio_script");
+		Script(Obj("Cerrar", Vector3.zero, "Collider"), "CerrarTrampilla_script", "Trampilla", trapdoor);
+		Script(Obj("Comedor", Vector3.zero, "Collider", "AudioSource"), "ValerieComedor_script", "camera", d.transform, "Valerie", valerie.transform,
+			"ValerieMirada", d.transform, "SubirComedor", Obj("Sube", Vector3.zero, "Animation"), "Fade", fade, "Saving", saving);
+		Player(Vector3.zero);
+		EngineHost.Frames(2);
+		Assert.Equal(0.7071f, school.transform.rotation.y, 3);
+		Assert.Equal(0.7071f, school.transform.rotation.w, 3);
+		EngineHost.Frames(195);
+		Assert.Equal(new[] { "Trampilla_AranaDentro" }, trapdoor.animation.queue);
+		Assert.Equal(new[] { "Valerie_Levitar" }, valerie.animation.queue);
+		Assert.Equal(1, Woken.count);
+		EngineHost.Frames(10);
+		Assert.True(saving.activeSelf);
+		Assert.Equal(16, Application.loadedLevel);
+	}
+
 	[Fact]
 	public void AHintShowsAfter1000FramesForAnother500AgainAndAgainAndQuitarRemovesItsTargets()
 	{

@@ -47,6 +47,8 @@ namespace UnityEngine
 			{
 				if (wasActive && mb.awoken && mb.enabled)
 					Send(mb, "OnDisable");
+				if (mb.awoken)
+					Send(mb, "OnDestroy");
 				StopCoroutines(mb);
 				invokes.RemoveAll(i => i.owner == (object)mb);
 			}

@@ -275,6 +275,11 @@ namespace UnityEngine
 			Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
 		}
 
+		public bool IsInvoking(string methodName)
+		{
+			return Engine.invokes.Exists(i => i.owner == this && i.method == methodName);
+		}
+
 		// Runs the routine at once to its first yield, then once a frame as its yields allow.
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
