@@ -13,7 +13,7 @@ public class ExtraZoneLogic_script : MonoBehaviour {//TIGGERAS ZONAFINAL
 		if(MVRBilling.IsPremium()|| MVRRegister.UserIsPremium() || MVRAppReceipt.IsPaidVersion())
 		{
 			//the user is premium 
-			this.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 		else
 		{
@@ -23,6 +23,6 @@ public class ExtraZoneLogic_script : MonoBehaviour {//TIGGERAS ZONAFINAL
 	}
 	void Awake()
 	{
-		this.gameObject.SetActive(true);
+		gameObject.SetActive(true);
 	}
 }

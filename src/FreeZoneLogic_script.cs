@@ -14,11 +14,11 @@ public class FreeZoneLogic_script : MonoBehaviour, IMVRRegisterUpdateListener {/
 		if (MVRBilling.IsPremium() || MVRRegister.UserIsPremium() || MVRAppReceipt.IsPaidVersion()) 
 		{
 			//the user is premium 
-			this.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		} 
 		else if (MVRRegister.UserIsRegistered()) 
 		{
-			this.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 		else
 		{
@@ -39,7 +39,7 @@ public class FreeZoneLogic_script : MonoBehaviour, IMVRRegisterUpdateListener {/
 		updatingRegister = false;
 		if (MVRRegister.UserIsRegistered())
 		{
-			this.gameObject.SetActive(true);
+			gameObject.SetActive(true);
 		}
 		else
 		{
@@ -59,6 +59,6 @@ public class FreeZoneLogic_script : MonoBehaviour, IMVRRegisterUpdateListener {/
 	
 	void Awake()
 	{
-		this.gameObject.SetActive(true);
+		gameObject.SetActive(true);
 	}
 }

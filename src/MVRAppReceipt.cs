@@ -16,7 +16,7 @@ public class MVRAppReceipt : MonoBehaviour
 	{
 		if (_instance != null)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{

@@ -15,7 +15,7 @@ public class MVRAppTracking : MonoBehaviour
 	{
 		if (_instance != null)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{

@@ -21,7 +21,7 @@ public class MVRBilling : MonoBehaviour
 	{
 		if (_instance != null)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{

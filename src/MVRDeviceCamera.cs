@@ -42,7 +42,7 @@ public class MVRDeviceCamera : MonoBehaviour {
 		// add new listener
 		onReady += _onReady;
 		// if is ready call the delegate function
-		if (this.IsReady()){
+		if (IsReady()){
 			onReady();
 		}
 	}

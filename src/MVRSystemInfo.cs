@@ -11,7 +11,7 @@ public class MVRSystemInfo : MonoBehaviour
 	{
 		if (_instance != null)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{

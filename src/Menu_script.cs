@@ -16,11 +16,11 @@ public class Menu_script : MonoBehaviour {
 	
 	{
 		// The object's name in the scene picks the action, so renaming a button breaks it.
-		if (this.gameObject.name == "NewGame") {
+		if (gameObject.name == "NewGame") {
 			Application.LoadLevel (2);
 		}
 		
-		if (this.gameObject.name == "Continue") {
+		if (gameObject.name == "Continue") {
 			
 			// "Avanzar" holds the last finished chapter as a float. Values 0 to 11 each map to a
 			// fixed build index. A missing key reads as 0 and loads index 3; any other value loads
@@ -99,12 +99,12 @@ public class Menu_script : MonoBehaviour {
 			
 		}
 		
-		if (this.gameObject.name == "Credits") {
+		if (gameObject.name == "Credits") {
 			// Credits and the title screen load by scene name, not by build index.
 			Application.LoadLevel ("Credits");
 		}
 		
-		if (this.gameObject.name == "Back") {
+		if (gameObject.name == "Back") {
 			Application.LoadLevel ("GameTitle");
 		}
 		
