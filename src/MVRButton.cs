@@ -17,7 +17,7 @@ public class MVRButton : MonoBehaviour
 		public event onReleasedDelegate onReleased;
 
 		public bool cancelNextClick = false;
-		private UnityEngine.KeyCode[] bindings;
+		private KeyCode[] bindings;
 		private GUITexture guiTex;
 		protected int pressed = -1;
 		protected bool isPressed = false;

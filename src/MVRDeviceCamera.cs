@@ -59,8 +59,8 @@ public class MVRDeviceCamera : MonoBehaviour {
 			camW = camTexture.width;
 			camH = camTexture.height;
 			// resize camera aspect
-			float sP  = (float)Screen.height/((float)Screen.width/2);
-			float relation = (float)camTexture.height/(float)camTexture.width;
+			float sP  = Screen.height/((float)Screen.width/2);
+			float relation = (float)camTexture.height/camTexture.width;
 			transform.localScale = new Vector3(1, relation/sP, 1);
 			// invoke the delegate
 			if (onReady != null)

@@ -19,8 +19,8 @@ public class MVRFaceDetection{
 	// read pixels from Unity Texture and prepare to use it in the native call
 	void PreparePreview(Color32[] data){
 		// get multiplier for adapt to the new resolution
-		float multW = (float)camW/(float)prevW;
-		float multH = (float)camH/(float)prevH;
+		float multW = (float)camW/prevW;
+		float multH = (float)camH/prevH;
 		float xP = 0.0f;
 		float yP = 0.0f;
 		// get precision texture (only a few pixels of the original texture)
@@ -31,7 +31,7 @@ public class MVRFaceDetection{
 				// get column from original texture and prepare for the new preview texture
 				Color32 pix = data[((int)yP * camW) + (int)xP];
 				// pack color into a native ARGB int
-				colorsNative[row * prevW + col] = -16777216 | (((int)pix.r & 0x0ff) << 16) | ((((int)pix.g ) & 0x0ff) << 8) | ((int)pix.b);
+				colorsNative[row * prevW + col] = -16777216 | ((pix.r & 0x0ff) << 16) | ((pix.g & 0x0ff) << 8) | pix.b;
 				// move to next device pixel column
 				xP+=multW;
 			}
@@ -59,7 +59,7 @@ public class MVRFaceDetection{
 			precision = 100;
 		precision = Even(precision);
 		// prepare the multiplier
-		multiplier	= (float)precision/(float)camW;
+		multiplier	= (float)precision/camW;
 		// calculate the new width
 		prevW = precision;
 		// calculate the height based on the multiplier

@@ -14,11 +14,11 @@ public class MVRGUIAspectRatio : MonoBehaviour {
 			// get actual scale
 			Vector3 sc = transform.localScale;
 			// get aspect/screenRatio
-			float sP  = (float)Screen.height/(float)Screen.width;
+			float sP  = (float)Screen.height/Screen.width;
 			// resize texture based on width
 			if (autoSize == Dimension.Height){
 				// calculate relation based on texture width and Height (500x1)
-				float relation = (float)tex.texture.height/(float)tex.texture.width;
+				float relation = (float)tex.texture.height/tex.texture.width;
 				// get the new height
 				int w = (int)((float)Screen.width*transform.localScale.x);
 				int h  = (int)(w*relation);
@@ -29,7 +29,7 @@ public class MVRGUIAspectRatio : MonoBehaviour {
 			// resize texture based on Height		
 			else{
 				// calculate relation based on texture width and Height (1x500)
-				float relation = (float)tex.texture.width/(float)tex.texture.height;
+				float relation = (float)tex.texture.width/tex.texture.height;
 				// get the new width
 				int h = (int)((float)Screen.height*transform.localScale.y);
 				int w  = (int)(h*relation);
