@@ -17,9 +17,6 @@ public class Fuego_script : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// t is computed but never read.
-		float t = Mathf.PingPong(Time.time * 6, 2.0f);
-
 		if (Input.GetButtonDown("Fire1"))
 		{
 		OnLeftPressed();

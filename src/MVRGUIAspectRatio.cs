@@ -19,9 +19,6 @@ public class MVRGUIAspectRatio : MonoBehaviour {
 			if (autoSize == Dimension.Height){
 				// calculate relation based on texture width and Height (500x1)
 				float relation = (float)tex.texture.height/tex.texture.width;
-				// get the new height
-				int w = (int)((float)Screen.width*transform.localScale.x);
-				int h  = (int)(w*relation);
 				// set the new scale
 				sc.y = sc.x*relation/sP;
 				transform.localScale = sc;	
@@ -30,9 +27,6 @@ public class MVRGUIAspectRatio : MonoBehaviour {
 			else{
 				// calculate relation based on texture width and Height (1x500)
 				float relation = (float)tex.texture.width/tex.texture.height;
-				// get the new width
-				int h = (int)((float)Screen.height*transform.localScale.y);
-				int w  = (int)(h*relation);
 				// set the new scale
 				sc.x = sc.y*relation*sP;
 				transform.localScale = sc;	
