@@ -32,12 +32,12 @@ public class MVRAppTracking : MonoBehaviour
 		string idiomId = MVRSystemInfo.GetIdiomId();
 		string url = MVRSystemInfo.GetAPIURL("event_registration");
 		url = url + "?event_id=" + (int)e;
-		url = url + "&app_id=" + MVRAppTracking.GetAppId();
+		url = url + "&app_id=" + GetAppId();
 		url = url + "&system_id=" + sysId;
 		url = url + "&usercode=" + WWW.EscapeURL(usercode);
 		url = url + "&idiom_id=" + idiomId;
 		url = url + "&info=" + WWW.EscapeURL(info);
 		Debug.Log(url);
-		_instance.StartCoroutine(MVRHTTPTask.Request(url, null));
+		_instance.StartCoroutine(MVRHTTPTask.Request(url));
 	}
 }
