@@ -22,7 +22,7 @@ public class InteraccionBaul_script : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// The MiddleVR button and Fire1 in Update both call OnLeftPressed, so either input works.
+		// The MVR left button and Fire1 in Update both call OnLeftPressed, so either input works.
 		MVRInput.leftButton.AddPressedDelegate(OnLeftPressed);
 		Terminar = false;
 	}
